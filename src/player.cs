@@ -1,0 +1,57 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class player : MonoBehaviour
+{
+    [HideInInspector]
+    public new float timer;
+
+    public AudioClip sound;
+
+    public new void Start()
+    {
+    }
+
+    public new void Update()
+    {
+        GameObject[] gameObjectArray = GameObject.FindGameObjectsWithTag("Zombie");
+        GameObject objectOfInterest = null;
+        var distance = float.PositiveInfinity;
+        Vector3 diff;
+        var type = 0;
+        var length = gameObjectArray.Length;
+        while (type < length)
+        {
+            diff = transform.position - gameObjectArray[type].transform.position;
+            float csqr_magnitude = diff.sqrMagnitude;
+            // Holds squared distance from here on, so later thresholds are squared: 4 means 2
+            // units.
+            if (!(csqr_magnitude >= distance))
+            {
+                distance = csqr_magnitude;
+                objectOfInterest = gameObjectArray[type];
+            }
+            type++;
+        }
+        // Between 235 and 245 the timer neither counts down nor resets.
+        if (!(distance > 235))
+        {
+            timer -= Time.deltaTime;
+        }
+        // With no zombies the distance stays infinite, so this keeps the timer from ever expiring.
+        if (distance >= 245f)
+        {
+            timer = 0.1f;
+        }
+        if (!(timer > 0f))
+        {
+            audio.PlayOneShot(sound);
+            timer = 11f;
+        }
+        if (!(distance > 4))
+        {
+            Application.LoadLevel("GameOverScene");
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class retard : MonoBehaviour
+{
+    public retard ()
+    {
+        check = true;
+    }
+
+    [HideInInspector]
+    public GameObject player;
+
+    public Animation anim;
+
+    public bool check;
+
+    public new void Start ()
+    {
+        this.player = GameObject.FindGameObjectWithTag("Player");
+    }
+
+    public new void Update ()
+    {
+        // Real distance, not squared, so 2 here matches the player's squared 4.
+        float dist = Vector3.Distance(this.player.transform.position, transform.position);
+        // check makes the attack play only once per zombie.
+        if (check && !(dist > 2))
+        {
+            animation.Play("retard");
+            check = false;
+        }
+    }
+}
