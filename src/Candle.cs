@@ -20,6 +20,8 @@ public class Candle : MonoBehaviour {
 		{
 			lightt.active = true;
 			flame.active = true;
+			lightt.GetComponent<Lightt>().check = true;
+			flame.GetComponent<Flame>().check = true;
 			timer += Time.deltaTime;
 		}
 		

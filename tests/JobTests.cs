@@ -96,8 +96,9 @@ public class JobTests
 	{
 		var shown = Play("Level1", "goto 20 0 -1.5", "look 20 2 0", "press E", "wait 0.1");
 		Assert.Contains("buttons: Candle\n", shown);
-		Assert.True(Object("CandleLight").activeInHierarchy);
+		Assert.True(Object("CandleLight").activeInHierarchy && Object("CandleLight").light.enabled);
 		Assert.True(Object("CandleFlame").activeInHierarchy);
+		Assert.Equal(40, Object("CandleFlame").GetComponent<ParticleSystem>().emissionRate);
 		Run("wait 10");
 		Assert.False(Object("CandleLight").active);
 		Assert.False(Object("CandleFlame").active);
