@@ -188,7 +188,11 @@ public class JobTests
 	[Fact]
 	public void ZombieSpawnMakesAZombieEveryInterval()
 	{
-		Assert.Equal(2, Count(Play("Level1", "wait 61"), "instantiated Zombie(Clone) at (-40, 0, 30)"));
+		const string spawned = "instantiated Zombie(Clone) at (-40, 0, 30)";
+		Assert.DoesNotContain(spawned, Play("Level1", "wait 29.9"));
+		Assert.Equal(1, Count(Run("wait 0.2"), spawned));
+		Assert.DoesNotContain(spawned, Run("wait 29.6"));
+		Assert.Equal(1, Count(Run("wait 0.4"), spawned));
 	}
 
 	[Fact]
