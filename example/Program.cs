@@ -96,7 +96,7 @@ public static class Game
 		foreach (var component in found.components)
 		{
 			var type = component.GetType();
-			var values = type.GetFields().Select(f => f.Name + "=" + Text(f.GetValue(component)))
+			var values = type.GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => f.Name + "=" + Text(f.GetValue(component)))
 				.Concat(type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(p => p.Name + "=" + Text(p.GetValue(component))));
 			Console.WriteLine("  " + type.Name + ": " + string.Join(", ", values));
 		}

@@ -99,7 +99,7 @@ namespace UnityEngine
 			GUI.clicked = null;
 		}
 
-		private static bool Running(MonoBehaviour script) => script.enabled && script.gameObject.activeInHierarchy && objects.Contains(script.gameObject);
+		private static bool Running(MonoBehaviour script) => script.enabled && script.gameObject.activeInHierarchy;
 
 		private static bool IsChildOf(GameObject child, GameObject parent) =>
 			child.transform.parent != null && (child.transform.parent.gameObject == parent || IsChildOf(child.transform.parent.gameObject, parent));
