@@ -93,7 +93,7 @@ namespace UnityEngine
 		{
 			GUI.clicked = click;
 			GUI.drawn.Clear();
-			foreach (var script in scripts)
+			foreach (var script in scripts.Where(s => s.started))
 				if (Running(script))
 					Call(script, "OnGUI");
 			GUI.clicked = null;
