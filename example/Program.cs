@@ -82,7 +82,7 @@ public static class Game
 		if (name == null)
 		{
 			Console.WriteLine(Engine.loadedLevel + " (cursor " + (Screen.showCursor ? "shown" : "hidden") + ")");
-			foreach (var shown in Engine.objects.Where(o => o.activeInHierarchy))
+			foreach (var shown in Engine.Active())
 				Console.WriteLine("  " + shown.name + " at " + shown.transform.position);
 			return;
 		}

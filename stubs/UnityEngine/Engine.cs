@@ -28,7 +28,8 @@ namespace UnityEngine
 			lastMessage = message;
 		}
 
-		internal static IEnumerable<GameObject> Active() => objects.Where(o => o.activeInHierarchy).ToList();
+		/// <summary>The active objects of the loaded level, as Find and the frame see them.</summary>
+		public static IEnumerable<GameObject> Active() => objects.Where(o => o.activeInHierarchy).ToList();
 
 		/// <summary>Takes an object out of the level, to be copied by Instantiate.</summary>
 		public static GameObject Prefab(GameObject gameObject)
