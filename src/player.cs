@@ -5,15 +5,15 @@ using UnityEngine;
 public class player : MonoBehaviour
 {
     [HideInInspector]
-    public new float timer;
+    public float timer;
 
     public AudioClip sound;
 
-    public new void Start()
+    public void Start()
     {
     }
 
-    public new void Update()
+    public void Update()
     {
         GameObject[] gameObjectArray = GameObject.FindGameObjectsWithTag("Zombie");
         GameObject objectOfInterest = null;
@@ -27,7 +27,7 @@ public class player : MonoBehaviour
             float csqr_magnitude = diff.sqrMagnitude;
             // Holds squared distance from here on, so later thresholds are squared: 4 means 2
             // units.
-            if (!(csqr_magnitude >= distance))
+            if (csqr_magnitude < distance)
             {
                 distance = csqr_magnitude;
                 objectOfInterest = gameObjectArray[type];
@@ -35,7 +35,7 @@ public class player : MonoBehaviour
             type++;
         }
         // Between 235 and 245 the timer neither counts down nor resets.
-        if (!(distance > 235))
+        if (distance <= 235)
         {
             timer -= Time.deltaTime;
         }
@@ -44,12 +44,12 @@ public class player : MonoBehaviour
         {
             timer = 0.1f;
         }
-        if (!(timer > 0f))
+        if (timer <= 0f)
         {
             audio.PlayOneShot(sound);
             timer = 11f;
         }
-        if (!(distance > 4))
+        if (distance <= 4)
         {
             Application.LoadLevel("GameOverScene");
         }

@@ -4,29 +4,24 @@ using UnityEngine;
 [Serializable]
 public class retard : MonoBehaviour
 {
-    public retard ()
-    {
-        check = true;
-    }
-
     [HideInInspector]
     public GameObject player;
 
     public Animation anim;
 
-    public bool check;
+    public bool check = true;
 
-    public new void Start ()
+    public void Start ()
     {
         this.player = GameObject.FindGameObjectWithTag("Player");
     }
 
-    public new void Update ()
+    public void Update ()
     {
         // Real distance, not squared, so 2 here matches the player's squared 4.
         float dist = Vector3.Distance(this.player.transform.position, transform.position);
         // check makes the attack play only once per zombie.
-        if (check && !(dist > 2))
+        if (check && dist <= 2)
         {
             animation.Play("retard");
             check = false;
