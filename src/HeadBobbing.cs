@@ -45,8 +45,7 @@ public class HeadBobbing : MonoBehaviour {
 		}
 		else
 		{
-			float localPosition2 = midpoint;
-			transform.localPosition = new Vector3 ( transform.localPosition.x, localPosition2, transform.localPosition.z);
+			transform.localPosition = new Vector3 ( transform.localPosition.x, midpoint, transform.localPosition.z);
 		}
 		
 	} //Update

@@ -37,14 +37,13 @@ public class RayCast : MonoBehaviour {
 	public virtual void Update ()
 	{	
 		// Looks each script up every frame; a null result throws when its branch uses it.
-		Lantern scriptfirst = (Lantern)FindObjectOfType(typeof(Lantern));
-		OilSpawn secondscriptfirst = (OilSpawn)FindObjectOfType(typeof(OilSpawn));
-		Level thirdscriptfirst = (Level)FindObjectOfType(typeof(Level));
-		Map fourthscriptfirst = (Map)FindObjectOfType(typeof(Map));
-		Lever fifthscriptfirst = (Lever)FindObjectOfType(typeof(Lever));
-		DoorIntoLevel3 sixthscriptfirst = (DoorIntoLevel3)FindObjectOfType(typeof(DoorIntoLevel3));
-		ZombieSpawn2 seventhscriptfirst = (ZombieSpawn2)FindObjectOfType(typeof(ZombieSpawn2));
-		ZombieDestroy eighthscriptfirst = (ZombieDestroy)FindObjectOfType(typeof(ZombieDestroy));
+		Lantern lantern = (Lantern)FindObjectOfType(typeof(Lantern));
+		Level level = (Level)FindObjectOfType(typeof(Level));
+		Map map = (Map)FindObjectOfType(typeof(Map));
+		Lever lever = (Lever)FindObjectOfType(typeof(Lever));
+		DoorIntoLevel3 doorIntoLevel3 = (DoorIntoLevel3)FindObjectOfType(typeof(DoorIntoLevel3));
+		ZombieSpawn2 zombieSpawn2 = (ZombieSpawn2)FindObjectOfType(typeof(ZombieSpawn2));
+		ZombieDestroy zombieDestroy = (ZombieDestroy)FindObjectOfType(typeof(ZombieDestroy));
 		
 		timer += Time.deltaTime;
 		
@@ -55,7 +54,7 @@ public class RayCast : MonoBehaviour {
 		// Adds 20 oil on E while aiming at the spawn; the branch below clears check2 in the same
 		// frame.
 		if((check2==true)&&(Input.GetButtonDown("E")))
-			scriptfirst.oil=scriptfirst.oil+20;
+			lantern.oil=lantern.oil+20;
 		 
 		// The spawn can be used only 20 seconds after the last use, because timer resets to 0.
 		if((timer>=20)&&(Physics.Raycast(transform.position, forward, out hit, 2.0f))) // raycast experiments
@@ -95,7 +94,7 @@ public class RayCast : MonoBehaviour {
 				check7 = true;
 				if(Input.GetButtonDown("E")) // interactuv button
 				{
-					fourthscriptfirst.haveMap = true;
+					map.haveMap = true;
 					hit.collider.active = false;
 				}
 			}
@@ -110,10 +109,10 @@ public class RayCast : MonoBehaviour {
 				check3 = true;
 				if(Input.GetButtonDown("E"))
 				{
-					thirdscriptfirst.ruby = false;
+					level.ruby = false;
 					// addInt counts the treasures collected; it goes up once per object, since the
 					// collider is deactivated.
-					thirdscriptfirst.addInt = thirdscriptfirst.addInt+1;
+					level.addInt = level.addInt+1;
 					hit.collider.active = false;
 				}
 			}
@@ -128,8 +127,8 @@ public class RayCast : MonoBehaviour {
 				check4 = true;
 				if(Input.GetButtonDown("E"))
 				{
-					thirdscriptfirst.compass = false;
-					thirdscriptfirst.addInt = thirdscriptfirst.addInt+1;
+					level.compass = false;
+					level.addInt = level.addInt+1;
 					hit.collider.active = false;
 				}
 			}
@@ -144,8 +143,8 @@ public class RayCast : MonoBehaviour {
 				check5 = true;
 				if(Input.GetButtonDown("E"))
 				{
-					thirdscriptfirst.blade = false;
-					thirdscriptfirst.addInt = thirdscriptfirst.addInt+1;
+					level.blade = false;
+					level.addInt = level.addInt+1;
 					hit.collider.active = false;
 				}
 			}
@@ -160,8 +159,8 @@ public class RayCast : MonoBehaviour {
 				check6 = true;
 				if(Input.GetButtonDown("E"))
 				{
-					thirdscriptfirst.book = false;
-					thirdscriptfirst.addInt = thirdscriptfirst.addInt+1;
+					level.book = false;
+					level.addInt = level.addInt+1;
 					hit.collider.active = false;
 				}
 			}
@@ -179,9 +178,9 @@ public class RayCast : MonoBehaviour {
 				if(Input.GetButtonDown("E"))
 				{
 					// The lever starts Lever, ZombieSpawn2 and ZombieDestroy together.
-					fifthscriptfirst.check = true;
-					seventhscriptfirst.check = true;
-					eighthscriptfirst.check = true;
+					lever.check = true;
+					zombieSpawn2.check = true;
+					zombieDestroy.check = true;
 					audio = false;
 				}
 			}
@@ -197,7 +196,7 @@ public class RayCast : MonoBehaviour {
 				if(Input.GetButtonDown("E"))
 				{	
 					// Holding the key lets DoorIntoLevel3 load Won.
-					sixthscriptfirst.check2 = true;
+					doorIntoLevel3.check2 = true;
 					hit.collider.active = false;
 				}
 			}

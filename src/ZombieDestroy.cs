@@ -26,8 +26,6 @@ public class ZombieDestroy : MonoBehaviour {
 	//------------------
 	
 	public virtual void  Update (){
-		// The result is never read, but FindObjectOfType still searches the scene every frame.
-		ZombieDestroy script = (ZombieDestroy) FindObjectOfType(typeof(ZombieDestroy)); 
 		float distance = Vector3.Distance(player.transform.position, this.transform.position);
 		// Setting check from outside or the player coming within 2.5 units removes this object on
 		// the next frame.

@@ -15,24 +15,22 @@ public class player : MonoBehaviour
 
     public void Update()
     {
-        GameObject[] gameObjectArray = GameObject.FindGameObjectsWithTag("Zombie");
-        GameObject objectOfInterest = null;
+        GameObject[] zombies = GameObject.FindGameObjectsWithTag("Zombie");
         var distance = float.PositiveInfinity;
         Vector3 diff;
-        var type = 0;
-        var length = gameObjectArray.Length;
-        while (type < length)
+        var i = 0;
+        var length = zombies.Length;
+        while (i < length)
         {
-            diff = transform.position - gameObjectArray[type].transform.position;
-            float csqr_magnitude = diff.sqrMagnitude;
+            diff = transform.position - zombies[i].transform.position;
+            float sqrDistance = diff.sqrMagnitude;
             // Holds squared distance from here on, so later thresholds are squared: 4 means 2
             // units.
-            if (csqr_magnitude < distance)
+            if (sqrDistance < distance)
             {
-                distance = csqr_magnitude;
-                objectOfInterest = gameObjectArray[type];
+                distance = sqrDistance;
             }
-            type++;
+            i++;
         }
         // Between 235 and 245 the timer neither counts down nor resets.
         if (distance <= 235)
