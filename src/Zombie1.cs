@@ -53,11 +53,11 @@ public class Zombie1 : MonoBehaviour {
 		{
 			LookAtTarget = GameObject.Find("Waypoint1").transform;
 			waypoints = GameObject.Find("Waypoint1");
-			float distance2 = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
+			float targetDistance = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
 			transform.LookAt(LookAtTarget);
 			// 0.2 is the arrival radius; the step speed*deltaTime has to stay under it or the
 			// zombie can jitter past.
-			if(distance2 > 0.2f)
+			if(targetDistance > 0.2f)
 			{
 			 Vector3 direction = waypoints.transform.position - transform.position;
 			 Vector3 normalized = direction.normalized;
@@ -77,14 +77,14 @@ public class Zombie1 : MonoBehaviour {
 		{
 			LookAtTarget = GameObject.Find("Waypoint2").transform;
 			waypoints = GameObject.Find("Waypoint2");
-			float distance3 = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
+			float targetDistance = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
 			transform.LookAt(LookAtTarget);
-			if(distance3 > 0.2f)
+			if(targetDistance > 0.2f)
 			{
-			 Vector3 direction2 = waypoints.transform.position - transform.position;
-			 Vector3 normalized2 = direction2.normalized;
-			 float velocity2 = speed * Time.deltaTime;
-			 transform.position = transform.position + (normalized2 * velocity2);
+			 Vector3 direction = waypoints.transform.position - transform.position;
+			 Vector3 normalized = direction.normalized;
+			 float velocity = speed * Time.deltaTime;
+			 transform.position = transform.position + (normalized * velocity);
 			 }
 			 else
 			 {
@@ -97,14 +97,14 @@ public class Zombie1 : MonoBehaviour {
 		{
 			LookAtTarget = GameObject.Find("Waypoint3").transform;
 			waypoints = GameObject.Find("Waypoint3");
-			float distance4 = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
+			float targetDistance = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
 			transform.LookAt(LookAtTarget);
-			if(distance4 > 0.2f)
+			if(targetDistance > 0.2f)
 			{
-			 Vector3 direction3 = waypoints.transform.position - transform.position;
-			 Vector3 normalized3 = direction3.normalized;
-			 float velocity3 = speed * Time.deltaTime;
-			 transform.position = transform.position + (normalized3 * velocity3);
+			 Vector3 direction = waypoints.transform.position - transform.position;
+			 Vector3 normalized = direction.normalized;
+			 float velocity = speed * Time.deltaTime;
+			 transform.position = transform.position + (normalized * velocity);
 			 }
 			 else
 			 {
@@ -117,14 +117,14 @@ public class Zombie1 : MonoBehaviour {
 		{
 			LookAtTarget = GameObject.Find("Waypoint4").transform;
 			waypoints = GameObject.Find("Waypoint4");
-			float distance5 = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
+			float targetDistance = Vector3.Distance(waypoints.transform.position, transform.position); // gets distance of the target
 			transform.LookAt(LookAtTarget);
-			if(distance5 > 0.2f)
+			if(targetDistance > 0.2f)
 			{
-			 Vector3 direction4 = waypoints.transform.position - transform.position;
-			 Vector3 normalized4 = direction4.normalized;
-			 float velocity4 = speed * Time.deltaTime;
-			 transform.position = transform.position + (normalized4 * velocity4);
+			 Vector3 direction = waypoints.transform.position - transform.position;
+			 Vector3 normalized = direction.normalized;
+			 float velocity = speed * Time.deltaTime;
+			 transform.position = transform.position + (normalized * velocity);
 			 }
 			 else
 			 {
