@@ -16,7 +16,7 @@ public class player : MonoBehaviour
     public void Update()
     {
         GameObject[] zombies = GameObject.FindGameObjectsWithTag("Zombie");
-        var distance = float.PositiveInfinity;
+        var closestSqrDistance = float.PositiveInfinity;
         Vector3 diff;
         var i = 0;
         var length = zombies.Length;
@@ -24,21 +24,21 @@ public class player : MonoBehaviour
         {
             diff = transform.position - zombies[i].transform.position;
             float sqrDistance = diff.sqrMagnitude;
-            // Holds squared distance from here on, so later thresholds are squared: 4 means 2
+            // Squared distances, so the thresholds below are squared too: 4 means 2
             // units.
-            if (sqrDistance < distance)
+            if (sqrDistance < closestSqrDistance)
             {
-                distance = sqrDistance;
+                closestSqrDistance = sqrDistance;
             }
             i++;
         }
         // Between 235 and 245 the timer neither counts down nor resets.
-        if (distance <= 235)
+        if (closestSqrDistance <= 235)
         {
             timer -= Time.deltaTime;
         }
         // With no zombies the distance stays infinite, so this keeps the timer from ever expiring.
-        if (distance >= 245f)
+        if (closestSqrDistance >= 245f)
         {
             timer = 0.1f;
         }
@@ -47,7 +47,7 @@ public class player : MonoBehaviour
             audio.PlayOneShot(sound);
             timer = 11f;
         }
-        if (distance <= 4)
+        if (closestSqrDistance <= 4)
         {
             Application.LoadLevel("GameOverScene");
         }
